@@ -31,7 +31,7 @@ public class CustomProgressBar : ProgressBar
             }
 
             // Calculate the width for the current video progress
-            int currentVideoWidth = (int)(this.Width * (CurrentVideoProgress / 100.0));
+            int currentVideoWidth = (int)(this.Width * (CurrentVideoProgress / 100.0) / TotalVideos);
             int progressStartPosition = (int)(this.Width * ((CompletedVideos - 1.0) / TotalVideos));
 
             // Paint the background for the current video progress
